@@ -15,7 +15,7 @@ namespace SchedulerService {
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static HttpListener Start(string prefix) {
+        public static void Start(string prefix) {
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
@@ -24,7 +24,6 @@ namespace SchedulerService {
                     Answer(listener.GetContext());
                 }
             }) { IsBackground = true }.Start();
-            return listener;
         }
 
         private static void Answer(HttpListenerContext context) {
